@@ -152,12 +152,13 @@ public static class Engine
 		{
 			foreach (MonoBehaviour script in scripts)
 				Call(script, "FixedUpdate");
-			foreach (MonoBehaviour script in scripts)
-				foreach (GameObject other in scene.ToList())
+			List<GameObject> solid = scene.Where(o => o.GetComponent(typeof(Collider2D)) != null).ToList();
+			foreach (MonoBehaviour script in scripts.Where(s => solid.Contains(s.gameObject)))
+				foreach (GameObject other in solid)
 				{
 					Vector3 a = script.transform.position, b = other.transform.position;
-					if (other != script.gameObject && script.gameObject.GetComponent(typeof(Collider2D)) != null && other.GetComponent(typeof(Collider2D)) is Component collider && Math.Abs(a.x - b.x) < 1 && Math.Abs(a.y - b.y) < 1)
-						Call(script, "OnTriggerEnter2D", collider);
+					if (other != script.gameObject && Math.Abs(a.x - b.x) < 1 && Math.Abs(a.y - b.y) < 1)
+						Call(script, "OnTriggerEnter2D", other.GetComponent(typeof(Collider2D)));
 				}
 		}
 		foreach (MonoBehaviour script in scripts)
