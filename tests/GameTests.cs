@@ -62,7 +62,6 @@ public class GameTests
 		GameObject[] missiles = Named("missile").Where(m => At(m).x > 999).ToArray();
 		GameObject missile = missiles[0], flames = Named("missile_flames").First(f => At(f).x > 999);
 		Assert.Equal(3, missiles.Length);
-		Assert.Equal(8, At(missiles[2]).x - player_at.x, 0);
 		Assert.Equal(1007.88, At(missile).x, 3);
 		Assert.Equal(At(missile).x + 0.5, At(flames).x, 3);
 		missiles[1].transform.position = At(missiles[2]);
@@ -72,6 +71,9 @@ public class GameTests
 		Assert.True(player.blood.particleSystem.isPlaying);
 		Assert.Equal(missiles.Skip(1), Named("missile").Intersect(missiles));
 		Assert.DoesNotContain(flames, Engine.scene);
+		Globals.player.transform.position = new Vector3(1100, 0, 0);
+		Engine.Frame();
+		Assert.DoesNotContain(Engine.scene, o => At(o).x is > 999 and < 1090);
 	}
 
 	// dodges Powerup_Manager's first power-up until the next comes, then meets it

@@ -27,6 +27,11 @@ public class Missile : MonoBehaviour
 		position.x += 0.5f;
 		position.y += 0.01f;
 		particles.transform.position = position;
+		if (position.x < Globals.player.transform.position.x - 8)
+		{
+			Object.DestroyObject(particles);
+			Object.DestroyObject(gameObject);
+		}
 	}
 	
 	void OnTriggerEnter2D(Collider2D otherCollider)
