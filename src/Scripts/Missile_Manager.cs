@@ -38,7 +38,7 @@ public class Missile : MonoBehaviour
     {
 		if (otherCollider.gameObject == Globals.player)
 	    {	
-			Globals.player_component.GetHP(-2);
+			Globals.player_component.AddHP(-2);
 			Object.DestroyObject(particles);
 			Object.DestroyObject(gameObject);
 	    }

@@ -5,7 +5,7 @@ public class Player : MonoBehaviour
 	public GameObject jetpack, blood;
 	public int hp = 10;
 	
-	public void GetHP(int amount)
+	public void AddHP(int amount)
 	{
 		hp += amount;
 		if (amount < 0)

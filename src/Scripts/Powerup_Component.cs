@@ -6,7 +6,7 @@ public class Powerup_Component : MonoBehaviour
     {
 		if (otherCollider.gameObject == Globals.player)
 	    {	
-			Globals.player_component.GetHP(1);
+			Globals.player_component.AddHP(1);
 			Globals.player.AddComponent(typeof(Grower));
 			Object.DestroyObject(gameObject);
 	    }
@@ -19,7 +19,7 @@ public class Debuff_Component : MonoBehaviour
     {
 		if (otherCollider.gameObject == Globals.player)
 	    {	
-			Globals.player_component.GetHP(-1);
+			Globals.player_component.AddHP(-1);
 			Globals.player.AddComponent(typeof(Flickerer));
 			Object.DestroyObject(gameObject);
 	    }
