@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Hoverer : MonoBehaviour
 {
-	float state;
+	float phase;
 	float start_y;
 	
 	void Start()
@@ -12,9 +12,9 @@ public class Hoverer : MonoBehaviour
 	
 	void FixedUpdate()
 	{
-		state += 0.2f;
+		phase += 0.2f;
 		Vector3 position = transform.position;
-		position.y = start_y + Mathf.Sin(state) * 0.07f;
+		position.y = start_y + Mathf.Sin(phase) * 0.07f;
 		transform.position = position;
 	}
 }
